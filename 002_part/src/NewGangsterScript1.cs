@@ -78,7 +78,7 @@ public class NewGangsterScript1 : MonoBehaviour
 	{
 	// Stops the walking animation when Gangsterkill.deadcount is set.
 	GangsterNigga.SetBool("Walk",false);
-	GetComponent<NewGangsterScript>().enabled = false;
+	GetComponent<NewGangsterScript1>().enabled = false;
 	}
 	
 	 
