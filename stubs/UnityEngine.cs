@@ -36,12 +36,8 @@ namespace UnityEngine
 			copy.SetActive (source.activeSelf);
 			var copies = new Dictionary<object, object> { { source, copy }, { source.transform, copy.transform } };
 			// The first component is the Transform, which the copy has of its own.
-			foreach (Component component in source.components.Skip (1)) {
-				Component added = (Component)Activator.CreateInstance (component.GetType ());
-				added.gameObject = copy;
-				copy.components.Add (added);
-				copies [component] = added;
-			}
+			foreach (Component component in source.components.Skip (1))
+				copies [component] = copy.AddComponent (component.GetType ());
 			foreach (Component component in source.components.Skip (1))
 				for (Type type = component.GetType (); type != typeof(Component); type = type.BaseType)
 					foreach (FieldInfo field in type.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -91,7 +87,12 @@ namespace UnityEngine
 
 		public T AddComponent<T> () where T : Component, new()
 		{
-			T component = new T ();
+			return (T)AddComponent (typeof(T));
+		}
+
+		public Component AddComponent (Type componentType)
+		{
+			Component component = (Component)Activator.CreateInstance (componentType);
 			component.gameObject = this;
 			components.Add (component);
 			return component;
