@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -41,9 +44,100 @@ public abstract class SceneTest
 		return points;
 	}
 
-	protected static void Shoot (GameObject target, int shots, float damage = 100f)
+	protected static void Fire (GameObject target, int shots, float damage = 100f)
 	{
 		for (int i = 0; i < shots; i++)
 			target.SendMessage ("ApplyDamage", damage);
+	}
+
+	protected static Collision Contact (string tag, string name = "Contact")
+	{
+		GameObject other = Make (name);
+		other.tag = tag;
+		return new Collision (other.AddComponent<SphereCollider> ());
+	}
+
+	protected static GameObject Player ()
+	{
+		GameObject player = Make ("!!!FPS Player");
+		player.AddComponent<FirstPersonController> ();
+		player.AddComponent<Health> ();
+		return player;
+	}
+
+	protected static Animator AnimatorOf (GameObject body)
+	{
+		return body.GetComponent<Animator> () ?? body.AddComponent<Animator> ();
+	}
+
+	/// <summary>
+	/// Adds a walking script and joins its Animator and its waypoints, whatever it names them.
+	/// </summary>
+	protected static Behaviour Walker (Type kind, GameObject body, params float[] xz)
+	{
+		Component walker = body.AddComponent (kind);
+		foreach (FieldInfo field in kind.GetFields ())
+			if (field.FieldType == typeof(Animator))
+				field.SetValue (walker, AnimatorOf (body));
+			else if (field.FieldType == typeof(Transform[]))
+				field.SetValue (walker, Points (xz));
+		return (Behaviour)walker;
+	}
+
+	/// <summary>
+	/// A CrowdScript or RunningGangster bound for a destination 6 units ahead, facing a taxi, with
+	/// a door tagged "Door".
+	/// </summary>
+	protected static Behaviour Passenger (Type kind, GameObject body)
+	{
+		dynamic passenger = body.AddComponent (kind);
+		passenger.PassengerAnim = AnimatorOf (body);
+		passenger.DestinationPoint = Make ("Destination", 0, 6).transform;
+		passenger.Target = Make ("Taxi", 6, 6).transform;
+		GameObject door = passenger.khassiDoor = Make ("Door");
+		door.tag = "Door";
+		door.AddComponent<Animation> ();
+		door.AddComponent<SphereCollider> ().isTrigger = true;
+		passenger.doorClosing = new AnimationClip { name = "doorClosing" };
+		return passenger;
+	}
+
+	/// <summary>
+	/// A Gangster1Kill or LondonRunningScript target on a RunningGangster, with the player to score.
+	/// </summary>
+	protected static GameObject Gangster (Type kind)
+	{
+		if (GameObject.Find ("!!!FPS Player") == null)
+			Player ();
+		GameObject body = Make ("Gangster");
+		dynamic kill = body.AddComponent (kind);
+		kill.EnemyAnim = AnimatorOf (body);
+		kill.blood = Make ("Blood", active: false);
+		Passenger (typeof(RunningGangster), body);
+		return body;
+	}
+
+	/// <summary>
+	/// A car on its CarWalk route, with its alternate newcarwalk route turned off.
+	/// </summary>
+	protected static GameObject Car ()
+	{
+		GameObject car = Make ("Car");
+		Walker (typeof(CarWalk), car, 0, 50);
+		Walker (typeof(newcarwalk), car, 50, 0).enabled = false;
+		return car;
+	}
+
+	protected static string Printed (Action action)
+	{
+		TextWriter console = Console.Out;
+		StringWriter printed = new StringWriter ();
+		Console.SetOut (printed);
+		try {
+			action ();
+		} finally {
+			Console.SetOut (console);
+		}
+		return printed.ToString ();
 	}
 }
