@@ -51,16 +51,13 @@ public class MovementTests : SceneTest
 	}
 
 	[Fact]
-	public void AlternatewaySwitchesBothCarsOnceTheTimerOrAnExplosionFailsTheMission ()
+	public void AlternatewaySwitchesBothCarsOnceAnExplosionBeatsTheTimer ()
 	{
-		AlternateWayPoint timed = Make ("Route").AddComponent<AlternateWayPoint> ();
-		EngineHost.Frame (0.02f);
-		Assert.True (timed.explodebfrtime);
-
+		AlternateWayPoint late = Make ("Route").AddComponent<AlternateWayPoint> ();
+		late.timer = 4;
 		AlternateWayPoint way = Make ("Route").AddComponent<AlternateWayPoint> ();
 		way.car1 = Car ();
 		way.car2 = Car ();
-		way.timer = 4;
 		EngineHost.Frame (0.02f);
 		way.SendMessage ("Alternateway");
 		Assert.False (way.explodebfrtime);
@@ -68,6 +65,7 @@ public class MovementTests : SceneTest
 
 		NewExplode.itExplodes = true;
 		Assert.Contains ("missionfailed", Printed (() => EngineHost.Frame (0.02f)));
+		Assert.False (late.explodebfrtime);
 		way.SendMessage ("Alternateway");
 		foreach (GameObject car in new[] { way.car1, way.car2 }) {
 			Assert.False (car.GetComponent<CarWalk> ().enabled);

@@ -27,8 +27,9 @@ public class AlternateWayPoint : MonoBehaviour {
 		// exploded.
 		timer -= Time.deltaTime;
 		
-		// The flag is only ever set true here. Once set, it stays set for the object's lifetime.
-		if(timer > 4.0f || NewExplode.itExplodes )
+		// Set only here, when NewExplode blows up with more than 4 seconds left. Once set, it stays set
+		// for the object's lifetime.
+		if(timer > 4.0f && NewExplode.itExplodes )
 		{
 			explodebfrtime = true;
 			Debug.Log("missionfailed");
