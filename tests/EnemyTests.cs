@@ -10,17 +10,18 @@ using Xunit;
 public class EnemyTests : SceneTest
 {
 	[Fact]
-	public void RespawnManagerSpawnsOneEnemyAtItsSpawnPointPerKill ()
+	public void RespawnManagerSpawnsOneEnemyAtASpawnPointPerKill ()
 	{
-		RespawnManager manager = Make ("RespawnManager", 10, 0).AddComponent<RespawnManager> ();
+		RespawnManager manager = Make ("RespawnManager", 20, 20).AddComponent<RespawnManager> ();
 		manager.EnemyAnim = AnimatorOf (manager.gameObject);
-		manager.spawnPoints = Points (10, 0);
-		manager.AttackPointArray = Points (10, 5);
+		manager.spawnPoints = Points (10, 0, -10, 0);
+		manager.AttackPointArray = Points (10, 5, -10, 5);
 		manager.Enemy = Make ("Enemy", 30, 30);
 		Fire (Gangster (typeof(Gangster1Kill)), 3);
 		EngineHost.Run (1);
 		GameObject first = GameObject.Find ("Enemy(Clone)");
-		Assert.InRange (Vector3.Distance (first.transform.position, new Vector3 (10, 0, 0)), 0, 0.1f);
+		Assert.InRange (Math.Abs (first.transform.position.x), 9.9f, 10.1f);
+		Assert.InRange (first.transform.position.z, 0, 0.1f);
 		Assert.True (manager.EnemyAnim.GetBool ("Run"));
 		Assert.True (RespawnManager.respawned);
 
@@ -29,7 +30,20 @@ public class EnemyTests : SceneTest
 		Assert.Null (GameObject.Find ("Enemy(Clone)"));
 		Fire (Gangster (typeof(Gangster1Kill)), 3);
 		EngineHost.Frame (0.02f);
-		Assert.NotNull (GameObject.Find ("Enemy(Clone)"));
+		GameObject.Find ("Enemy(Clone)").name = "Second";
+
+		// Over many kills every spawn and attack point is chosen, the last ones too.
+		bool[] spawned = new bool[2], attacked = new bool[2];
+		for (int kill = 0; kill < 40; kill++) {
+			RespawnManager.respawned = false;
+			EngineHost.Frame (0.02f);
+			GameObject clone = GameObject.Find ("Enemy(Clone)");
+			clone.name = "Spawned";
+			spawned [clone.transform.position.x > 0 ? 0 : 1] = true;
+			attacked [manager.currentAttackpoint] = true;
+		}
+		Assert.Equal (new[] { true, true }, spawned);
+		Assert.Equal (new[] { true, true }, attacked);
 	}
 
 	[Fact]
@@ -50,6 +64,15 @@ public class EnemyTests : SceneTest
 		Assert.True (script.EnemyAnim.GetBool ("Shoot"));
 		Vector3 toHitPoint = (new Vector3 (10, 0, 10) - enemy.transform.position).normalized;
 		Assert.InRange (Vector3.Dot (enemy.transform.forward, toHitPoint), 0.99f, 1.01f);
+
+		// Each spawn picks one of its attack points, the last one too.
+		RespawnedEnemyScript[] spawned = new RespawnedEnemyScript[40];
+		for (int n = 0; n < spawned.Length; n++) {
+			spawned [n] = (RespawnedEnemyScript)Walker (typeof(RespawnedEnemyScript), Make ("Enemy"), 0, 10, 10, 0);
+			spawned [n].raycastEmitter = spawned [n].gameObject;
+		}
+		EngineHost.Frame (0.02f);
+		Assert.Contains (spawned, enemy => enemy.currentAttackpoint == 1);
 	}
 
 	[Fact]

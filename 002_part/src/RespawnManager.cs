@@ -27,23 +27,23 @@ public class RespawnManager : MonoBehaviour
 
 		if (respawned == false) {
 			// The random spawn and attack-point indices need non-empty arrays.
-			int i = Random.Range (0, spawnPoints.Length - 1);
+			int i = Random.Range (0, spawnPoints.Length);
 
-			currentAttackpoint = Random.Range (0, AttackPointArray.Length - 1);
+			currentAttackpoint = Random.Range (0, AttackPointArray.Length);
 
 			GameObject clone = Instantiate (Enemy, spawnPoints [i].transform.position, spawnPoints [i].rotation) as GameObject;
 
 			EnemyAnim.SetBool ("Walk", false);
 			EnemyAnim.SetBool ("Run", true);
-			Quaternion rotation = Quaternion.LookRotation (AttackPointArray [currentAttackpoint].transform.position - transform.position);
+			Quaternion rotation = Quaternion.LookRotation (AttackPointArray [currentAttackpoint].transform.position - clone.transform.position);
 			// These moves run only once, in the spawn frame. Later movement must come from the
 			// clone's own scripts.
-			clone.transform.rotation = Quaternion.Slerp (transform.rotation, rotation, Time.deltaTime * 50.0f);
+			clone.transform.rotation = Quaternion.Slerp (clone.transform.rotation, rotation, Time.deltaTime * 50.0f);
 
 
 			if (clone.transform.position != AttackPointArray [currentAttackpoint].transform.position) {
 				
-				clone.transform.position = Vector3.MoveTowards (transform.position, AttackPointArray [currentAttackpoint].transform.position, Time.deltaTime * (runSpeed)); 
+				clone.transform.position = Vector3.MoveTowards (clone.transform.position, AttackPointArray [currentAttackpoint].transform.position, Time.deltaTime * (runSpeed)); 
 			}
 
 			respawned = true;

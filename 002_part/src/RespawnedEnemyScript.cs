@@ -20,7 +20,7 @@ public class RespawnedEnemyScript : MonoBehaviour {
 	void Start () {
 
 		// Picks an attack point once at spawn. The attackPoint array must hold at least one entry.
-		currentAttackpoint = Random.Range(0, attackPoint.Length-1);
+		currentAttackpoint = Random.Range(0, attackPoint.Length);
 		}
 	
 	

@@ -31,9 +31,9 @@ public class ScoreSystem : MonoBehaviour
 		
 		if (respawned == false) {
 			
-			int i = Random.Range (0, spawnPoints.Length - 1);
+			int i = Random.Range (0, spawnPoints.Length);
 			
-			int j = Random.Range (0, AttackPointArray.Length - 1);
+			int j = Random.Range (0, AttackPointArray.Length);
 			
 			Instantiate (Enemy	, spawnPoints [i].transform.position, spawnPoints [i].rotation);
 			
