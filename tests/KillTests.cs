@@ -10,19 +10,26 @@ public class KillTests : SceneTest
 	[Fact]
 	public void GangsterkillRevealsGangster2AndAnotherRunnerAndStopsTheWalkers ()
 	{
-		Player ();
-		GameObject body = Make ("Gangster");
-		Gangsterkill kill = body.AddComponent<Gangsterkill> ();
-		kill.EnemyAnim = AnimatorOf (body);
-		kill.blood = Make ("Blood", active: false);
-		kill.Gangster2 = Make ("Gangster2");
-		MakeanotherRun another = Make ("Runner").AddComponent<MakeanotherRun> ();
-		another.Enenmy1 = Make ("Enemy1", active: false);
-		Behaviour[] walkers = {
-			Walker (typeof(NewGangsterScript), Make ("Walker"), 0, 9),
-			Walker (typeof(NewGangsterScript1), Make ("Walker"), 0, 9),
-			Walker (typeof(RunningScript), Make ("Walker"), 0, 9)
-		};
+		GameObject body = null;
+		Gangsterkill kill = null;
+		MakeanotherRun another = null;
+		Behaviour[] walkers = null;
+		EngineHost.Register ("Level07", () => {
+			Player ();
+			body = Make ("Gangster");
+			kill = body.AddComponent<Gangsterkill> ();
+			kill.EnemyAnim = AnimatorOf (body);
+			kill.blood = Make ("Blood", active: false);
+			kill.Gangster2 = Make ("Gangster2");
+			another = Make ("Runner").AddComponent<MakeanotherRun> ();
+			another.Enenmy1 = Make ("Enemy1", active: false);
+			walkers = new[] {
+				Walker (typeof(NewGangsterScript), Make ("Walker"), 0, 9),
+				Walker (typeof(NewGangsterScript1), Make ("Walker"), 0, 9),
+				Walker (typeof(RunningScript), Make ("Walker"), 0, 9)
+			};
+		});
+		Application.LoadLevel ("Level07");
 		EngineHost.Run (1);
 		Assert.False (kill.Gangster2.activeSelf);
 
@@ -32,6 +39,12 @@ public class KillTests : SceneTest
 		Assert.True (another.Enenmy1.activeSelf);
 		Assert.All (walkers, walker => Assert.False (walker.enabled));
 		Assert.Equal (1, WalkingScript.score);
+
+		// A replay hides Gangster2 again and the walkers go on.
+		Application.LoadLevel ("Level07");
+		EngineHost.Run (1);
+		Assert.False (kill.Gangster2.activeSelf);
+		Assert.All (walkers, walker => Assert.True (walker.enabled));
 	}
 
 	[Theory]

@@ -17,6 +17,11 @@ public class LevelEndTests : SceneTest
 	Action extras = () => { };
 
 	/// <summary>
+	/// The script that the target's death stops, if any.
+	/// </summary>
+	Behaviour runner;
+
+	/// <summary>
 	/// Loads the level with the player, the panels and a target of the kind with the scripts that
 	/// its death stops, and runs its first frame.
 	/// </summary>
@@ -41,11 +46,11 @@ public class LevelEndTests : SceneTest
 			}
 			switch (kind.Name) {
 			case "RunningGangkill":
-				Behaviour bridgeRun = Walker (typeof(BridgeRunningScript), body, 0, 9);
+				Behaviour bridgeRun = runner = Walker (typeof(BridgeRunningScript), body, 0, 9);
 				extras = () => Assert.False (bridgeRun.enabled);
 				break;
 			case "DieKillRun":
-				Behaviour run = Walker (typeof(RunAndDie1), body, 0, 9);
+				Behaviour run = runner = Walker (typeof(RunAndDie1), body, 0, 9);
 				GameObject next = target.AnotherRunner = Make ("AnotherRunner", active: false);
 				extras = () => {
 					Assert.False (run.enabled);
@@ -71,7 +76,7 @@ public class LevelEndTests : SceneTest
 				extras = () => Assert.False (anim.GetBool ("Smoke"));
 				break;
 			case "TalkgangsterRunKill":
-				Behaviour yelling = Walker (typeof(RunAndDie), body, 0, 9);
+				Behaviour yelling = runner = Walker (typeof(RunAndDie), body, 0, 9);
 				anim.SetBool ("Yelling", true);
 				extras = () => {
 					Assert.False (yelling.enabled);
@@ -117,10 +122,35 @@ public class LevelEndTests : SceneTest
 		Assert.Equal (0.1f, Time.timeScale);
 		Assert.Equal (1, PlayerPrefs.GetInt (level));
 		extras ();
+		if (shot) {
+			// A shot at the body before it is removed counts no second kill.
+			Fire (target.gameObject, 1);
+			Assert.Equal (1, WalkingScript.score);
+		}
 
 		// The body is removed later; the hiding gangster stays.
 		EngineHost.Run (100, 0.5f);
 		Assert.Equal (shot, GameObject.Find ("Target") == null);
+	}
+
+	[Theory]
+	[InlineData (typeof(RunningGangkill))]
+	[InlineData (typeof(DieKillRun))]
+	[InlineData (typeof(NewExplode))]
+	[InlineData (typeof(SmokerScript))]
+	[InlineData (typeof(TalkgangsterRunKill))]
+	public void ReplayedLevelStartsAfresh (Type kind)
+	{
+		Fire (LoadTarget (kind, "Level01").gameObject, 8);
+		EngineHost.Run (2.1f);
+		// Back through the menu, whose Start sets the time scale to 1.
+		Time.timeScale = 1;
+		Application.LoadLevel ("Level01");
+		EngineHost.Run (2.1f);
+		Assert.False (panel.activeSelf);
+		Assert.True (runner == null || runner.enabled);
+		Fire (GameObject.Find ("Target"), 1);
+		Assert.Equal (1, WalkingScript.score);
 	}
 
 	[Fact]

@@ -48,6 +48,8 @@ public class DieKillRun : MonoBehaviour {
 		
 		// Hides the completion panel and shows the touch controls at scene start.
 		adBool = true;
+		// A replayed level starts with no kill.
+		deadcount = false;
 		interstitial = new GoogleMobileAds.Api.
 			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
 		GoogleMobileAds.Api.
@@ -137,8 +139,9 @@ public class DieKillRun : MonoBehaviour {
 			
 			timer = 2.0f;
 		
-			// Clearing dead makes this block run once per death.
-			dead = false;
+			// Turning this script off makes this block run once per death. dead stays set, so later
+			// shots send no second Die.
+			enabled = false;
 		}}
 		
 		 

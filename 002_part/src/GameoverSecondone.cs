@@ -84,9 +84,9 @@ public class GameoverSecondone : MonoBehaviour
 				} else if (Application.loadedLevelName == "Level10") {
 					PlayerPrefs.SetInt ("Level10", 1);
 				}
-				// Clearing dead makes the whole block run only once per death.
+				// Turning this script off makes the whole block run only once per death.
 				timer = 2f;
-				dead=false;	
+				enabled = false;	
 			}
 		}
 	}

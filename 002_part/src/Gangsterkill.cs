@@ -21,7 +21,8 @@ public class Gangsterkill : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// The second gangster is hidden until this target dies.
+		// The second gangster is hidden until this target dies. A replayed level starts with no kill.
+		deadcount = false;
 		Gangster2.SetActive (false);
 	}
 	

@@ -17,8 +17,7 @@ public class NewExplode : MonoBehaviour {
 	public Animator EnemyAnim;
 	
 	/// <summary>
-	/// Static, so every instance shares one pool, and the pool keeps its value across scene loads.
-	/// After one kill, later instances start at 0.
+	/// Static, so every instance shares one pool. Start fills it again when a scene loads.
 	/// </summary>
 	public static float hitPoints = 300.0f;
 	 
@@ -29,15 +28,15 @@ public class NewExplode : MonoBehaviour {
 	public GameObject explosive;
 	
 	/// <summary>
-	/// Read by AlternateWayPoint. Once set true, it is never cleared.
+	/// Read by AlternateWayPoint. Once set true, it stays set until a scene's Start clears it.
 	/// </summary>
 	public static bool itExplodes;
 	
 	public GameObject TouchMobGui;
 	
     /// <summary>
-    /// Static as well. The completion block clears it, so it reads false again after the
-    /// level-complete sequence.
+    /// Static as well. It stays set after the level-complete sequence until a scene's Start clears
+    /// it.
     /// </summary>
     public static bool dead; 
 	
@@ -53,6 +52,10 @@ public class NewExplode : MonoBehaviour {
 	{
 		
 		adBool = true;
+		// A replayed level starts with full hit points and nothing exploded.
+		hitPoints = 300.0f;
+		dead = false;
+		itExplodes = false;
 		interstitial = new GoogleMobileAds.Api.
 			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
 		GoogleMobileAds.Api.
@@ -139,7 +142,7 @@ public class NewExplode : MonoBehaviour {
 			timer = 2.0f;
 			
 		
-			dead = false;
+			enabled = false;
 		}}
 		
 		 

@@ -36,6 +36,8 @@ public class RunningGangkill : MonoBehaviour {
 	{
 		
 		adBool = true;
+		// A replayed level starts with no kill.
+		deadcount = false;
 		interstitial = new GoogleMobileAds.Api.
 			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
 		GoogleMobileAds.Api.
@@ -118,7 +120,7 @@ public class RunningGangkill : MonoBehaviour {
 			
 			timer = 2.0f;
 		
-			dead = false;
+			enabled = false;
 		}}
 		
 		 
@@ -161,7 +163,7 @@ public class RunningGangkill : MonoBehaviour {
 		EnemyAnim.SetBool("Run",false);
 		
 		dead=true;
-		// Static flag read by BridgeRunningScript. Nothing shown clears it.
+		// Static flag read by BridgeRunningScript. Start clears it.
 		deadcount = true;
 		RespawnManager.respawned = false;
 		

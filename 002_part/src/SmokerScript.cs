@@ -15,7 +15,7 @@ public class SmokerScript : MonoBehaviour
 	public GameObject GameCompletePanel;
 	
 	/// <summary>
-	/// Static, so AfterShootRun can read it. It is cleared once the win sequence has run.
+	/// Static, so AfterShootRun can read it. It stays set after the win sequence until Start clears it.
 	/// </summary>
 	public static bool dead;
 	public GameObject blood;	
@@ -33,8 +33,10 @@ public class SmokerScript : MonoBehaviour
 		AdRequest request = new AdRequest.Builder ().Build ();  
 		interstitial.LoadAd (request);
 		
-		// Resets time scale, which a previous level's win sequence may have left at 0.1.
+		// Resets time scale, which a previous level's win sequence may have left at 0.1, and the
+		// dead flag that a previous play left set.
 		Time.timeScale = 1;
+		dead = false;
 		EnemyAnim.SetBool ("Smoke", true);
 		GameCompletePanel.SetActive (false);
 		TouchMobGui.SetActive (true);
@@ -80,9 +82,10 @@ public class SmokerScript : MonoBehaviour
 				} else if (Application.loadedLevelName == "Level10") {
 					PlayerPrefs.SetInt ("Level10", 1);
 				}
-				// Clearing the static dead ends the sequence, so it runs once.
+				// Turning this script off ends the sequence, so it runs once. The static dead stays set
+				// until a scene's Start clears it.
 				timer = 2f;
-				dead=false;	
+				enabled = false;	
 			}
 		}
 	}
@@ -98,7 +101,7 @@ public class SmokerScript : MonoBehaviour
 		}
 		
 		
-		// The dead guard stops Die being sent again while the sequence is pending.
+		// The dead guard stops Die being sent again, also after the sequence has run.
 		if (hitPoints <= 0 && !dead) {
 			
 			SendMessage ("Die");

@@ -36,6 +36,8 @@ public class TalkgangsterRunKill : MonoBehaviour {
 		
 		
 		adBool = true;
+		// A replayed level starts with no kill.
+		deadcount = false;
 		interstitial = new GoogleMobileAds.Api.
 			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
 		GoogleMobileAds.Api.
@@ -58,7 +60,7 @@ public class TalkgangsterRunKill : MonoBehaviour {
 			
 			timer -= Time.deltaTime;
 			
-		// Runs once after the delay, because dead is cleared at the end.
+		// Runs once after the delay, because this script turns itself off at the end.
 		if(timer <= 0)
 		{
 			
@@ -123,7 +125,7 @@ public class TalkgangsterRunKill : MonoBehaviour {
 			
 			timer = 2.0f;
 		
-			dead = false;
+			enabled = false;
 		}}
 		
 		
