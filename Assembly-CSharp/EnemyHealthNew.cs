@@ -1,16 +1,10 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Unity calls Start and Update by name; both bodies are empty here.
 /// </summary>
-[Serializable]
-public class EnemyHealthNew : UnityEngine.MonoBehaviour
+public class EnemyHealthNew : MonoBehaviour
 {
-    public EnemyHealthNew()
-    {
-    }
-
     public virtual void Start()
     {
     }
@@ -22,4 +16,4 @@ public class EnemyHealthNew : UnityEngine.MonoBehaviour
     public virtual void Main()
     {
     }
-} // class EnemyHealthNew
+}

@@ -1,14 +1,8 @@
-using System;
 using UnityEngine;
 
-[Serializable]
-public class ScoreOnKill : UnityEngine.MonoBehaviour
+public class ScoreOnKill : MonoBehaviour
 {
     private int score;
-
-    public ScoreOnKill()
-    {
-    }
 
     public virtual void Start()
     {
@@ -18,18 +12,18 @@ public class ScoreOnKill : UnityEngine.MonoBehaviour
     {
     }
 
-    public virtual void OnCollisionEnter(UnityEngine.Collision col)
+    public virtual void OnCollisionEnter(Collision col)
     {
         // Compares the hit collider's GameObject name, not its tag, with an exact, case-sensitive
         // match.
-        if ((col.collider).name == "BulletEnemyTag")
+        if (col.collider.name == "BulletEnemyTag")
         {
             score += 10;
-            UnityEngine.MonoBehaviour.print("Collision with Enemy");
+            print("Collision with Enemy");
         }
     }
 
     public virtual void Main()
     {
     }
-} // class ScoreOnKill
+}
