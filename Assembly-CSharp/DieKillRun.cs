@@ -1,4 +1,5 @@
 using UnityEngine;
+using GoogleMobileAds.Api;
 
 
 
@@ -11,7 +12,7 @@ public class DieKillRun : MonoBehaviour {
 	/// <summary>
 	/// The ad is requested in Start so it has the 2-second death delay to load.
 	/// </summary>
-	private GoogleMobileAds.Api.InterstitialAd interstitial;
+	private InterstitialAd interstitial;
 	
 	public GameObject AnotherRunner;
 	
@@ -50,11 +51,8 @@ public class DieKillRun : MonoBehaviour {
 		adBool = true;
 		// A replayed level starts with no kill.
 		deadcount = false;
-		interstitial = new GoogleMobileAds.Api.
-			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
-		GoogleMobileAds.Api.
-			AdRequest request = new GoogleMobileAds.Api.
-				AdRequest.Builder().Build();
+		interstitial = new InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
+		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.LoadAd(request);
 		
 		TouchMobGui.SetActive(true);

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GoogleMobileAds.Api;
 
 
 
@@ -8,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public class HideGangsterKill : MonoBehaviour {
 	
-	private GoogleMobileAds.Api.InterstitialAd interstitial;
+	private InterstitialAd interstitial;
 	
 	public Animator Gangster;
 	 
@@ -26,11 +27,8 @@ public class HideGangsterKill : MonoBehaviour {
 	void Start () 
 	{
 		adBool = true;
-		interstitial = new GoogleMobileAds.Api.
-			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
-		GoogleMobileAds.Api.
-			AdRequest request = new GoogleMobileAds.Api.
-				AdRequest.Builder().Build();
+		interstitial = new InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
+		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.LoadAd(request);
 		
 		// Starts in the hide pose with the die flag cleared.

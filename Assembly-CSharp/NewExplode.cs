@@ -1,4 +1,5 @@
 using UnityEngine;
+using GoogleMobileAds.Api;
 
 /// <summary>
 /// Explosive target whose death blows up car1 and ends the level. Its hit points and dead flag are
@@ -6,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class NewExplode : MonoBehaviour {
 	
-	private GoogleMobileAds.Api.InterstitialAd interstitial;
+	private InterstitialAd interstitial;
 	
 	public static bool deadcount;
 	
@@ -56,11 +57,8 @@ public class NewExplode : MonoBehaviour {
 		hitPoints = 300.0f;
 		dead = false;
 		itExplodes = false;
-		interstitial = new GoogleMobileAds.Api.
-			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
-		GoogleMobileAds.Api.
-			AdRequest request = new GoogleMobileAds.Api.
-				AdRequest.Builder().Build();
+		interstitial = new InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
+		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.LoadAd(request);
 		
 		GameCompletePanel.SetActive(false);

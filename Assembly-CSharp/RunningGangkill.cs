@@ -1,4 +1,5 @@
 using UnityEngine;
+using GoogleMobileAds.Api;
 
 
 
@@ -8,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public class RunningGangkill : MonoBehaviour {
 	
-	private GoogleMobileAds.Api.InterstitialAd interstitial;
+	private InterstitialAd interstitial;
 	
 	public static bool deadcount = false;
 	
@@ -38,11 +39,8 @@ public class RunningGangkill : MonoBehaviour {
 		adBool = true;
 		// A replayed level starts with no kill.
 		deadcount = false;
-		interstitial = new GoogleMobileAds.Api.
-			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
-		GoogleMobileAds.Api.
-			AdRequest request = new GoogleMobileAds.Api.
-				AdRequest.Builder().Build();
+		interstitial = new InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
+		AdRequest request = new AdRequest.Builder().Build();
 		// Unlike the other targets, Start here does not set the panel or touch GUI state. Those
 		// depend on their scene defaults.
 		interstitial.LoadAd(request);

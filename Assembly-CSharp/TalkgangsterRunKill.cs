@@ -1,11 +1,12 @@
 using UnityEngine;
+using GoogleMobileAds.Api;
 
 /// <summary>
 /// Target with 600 hit points. Its death yells no more and stops RunAndDie, and it ends the level.
 /// </summary>
 public class TalkgangsterRunKill : MonoBehaviour {
 	
-	private GoogleMobileAds.Api.InterstitialAd interstitial;
+	private InterstitialAd interstitial;
 	
 	public static bool deadcount;
 	
@@ -38,11 +39,8 @@ public class TalkgangsterRunKill : MonoBehaviour {
 		adBool = true;
 		// A replayed level starts with no kill.
 		deadcount = false;
-		interstitial = new GoogleMobileAds.Api.
-			InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
-		GoogleMobileAds.Api.
-			AdRequest request = new GoogleMobileAds.Api.
-				AdRequest.Builder().Build();
+		interstitial = new InterstitialAd("YOUR_ADMOB_INTERSTITIAL_UNIT_ID");
+		AdRequest request = new AdRequest.Builder().Build();
 		// The ad is loaded at start so it can be ready when the 2-second delay ends.
 		interstitial.LoadAd(request);
 		
